@@ -1,0 +1,26 @@
+using Data.Entities.Anuidade;
+using Data.Entities.Financeiro;
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Data.Entities
+{
+    public class Associado
+    {
+        [Key]
+        public int Id { get; set; }
+        public string Tipo { get; set; }
+        public bool IsHidden { get; set; }
+        public bool AcessoApc { get; set; }
+        public bool RequerDocumento { get; set; }
+        public bool permiteCNA { get; set; }
+
+        /// <summary>
+        /// JsonIgnore avoids a loop back, since RelUsuarioAssociado serializes its Associado.
+        /// </summary>
+        [JsonIgnoreAttribute]
+        public virtual IList<RelUsuarioAssociado> RelUsuarioAssociado { get; set; }
+    }
+}

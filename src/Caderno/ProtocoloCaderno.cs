@@ -1,0 +1,29 @@
+using System;
+
+namespace Data.Entities.Caderno
+{
+    /// <summary>
+    /// Company contact record. It has no key attribute, so EF maps Id by convention.
+    /// </summary>
+    public class ProtocoloCaderno
+    {
+        public int Id { get; set; }
+        public string EmpresaCnpj { get; set; }
+        public string EmpresaNome { get; set; }
+        public string EmpresaRazaoSocial { get; set; }
+        public string Email { get; set; }
+        public string ResponsavelNome { get; set; }
+        public string ResponsavelSobreNome { get; set; }
+        public string Cargo { get; set; }
+        public string Telefone { get; set; }
+        public string Celular { get; set; }
+        public DateTime DataCadastro { get; set; }
+
+        public ProtocoloCaderno()
+        {
+            // Set to local time at construction. Rows loaded by EF get the stored value
+            // afterwards.
+            DataCadastro = DateTime.Now;
+        }
+    }
+}
