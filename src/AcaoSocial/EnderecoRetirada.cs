@@ -1,0 +1,10 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Data.Entities.AcaoSocial
+{
+    public class EnderecoRetirada
+    {
+        [Key]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Data.Entities.Evento
+{
+    public class EnderecoEvento
+    {
+        [Key]
+        public int Id { get; set; }
+    }
+}

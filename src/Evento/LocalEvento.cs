@@ -1,0 +1,10 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Data.Entities.Evento
+{
+    public class LocalEvento
+    {
+        [Key]
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace Data.Entities.Evento
+{
+    public class UsuarioLiberadoEvento
+    {
+        [Key]
+        public int Id { get; set; }
+    }
+}
