@@ -243,10 +243,12 @@ namespace Data
 
             // A Cobranca may exist without a Pagamento, and a Pagamento may exist without a
             // Cobranca. Because Cobranca is the principal, the foreign key column lives in the
-            // Pagamento table, and Pagamento exposes no navigation back.
+            // Pagamento table. Pagamento.Cobranca (CobrancaId) is a relationship of its own, so
+            // the Boleto and Cartao constructors set both sides.
             modelBuilder.Entity<Cobranca>().HasOptional(x => x.Pagamento).WithOptionalPrincipal();
             // The same optional one-to-one pattern applies here. Pagamento is the principal, so
-            // the Recebivel table holds the foreign key to Pagamento.
+            // the Recebivel table holds the foreign key to Pagamento, apart from
+            // Recebivel.PagamentoId; the Recebivel constructor sets both sides.
             modelBuilder.Entity<Pagamento>().HasOptional(x => x.Recebivel).WithOptionalPrincipal();
         }
     }

@@ -28,6 +28,7 @@ namespace Data.Entities.Financeiro
         public Boleto(Cobranca cobranca) : this()
         {
             Cobranca = cobranca;
+            cobranca.Pagamento = this;
         }
     }
 }

@@ -34,6 +34,7 @@ namespace Data.Entities.Financeiro
         public Cartao(Cobranca cobranca) : this()
         {
             Cobranca = cobranca;
+            cobranca.Pagamento = this;
         }
     }
 }

@@ -40,6 +40,7 @@ namespace Data.Entities.Financeiro
         public Recebivel(Pagamento pagamento) : this()
         {
             Pagamento = pagamento;
+            pagamento.Recebivel = this;
         }
     }
 }

@@ -38,6 +38,7 @@ namespace Data.Entities.Financeiro
         /// Skipped in JSON to avoid a cycle with Cobranca.UsuarioCobranca.
         /// </summary>
         [JsonIgnore]
+        [InverseProperty("UsuarioCobranca")]
         public virtual IList<Cobranca> Cobrancas { get; set; }
     }
 }

@@ -27,15 +27,10 @@ namespace Data.Entities.ManualEletronico
         public decimal Quantidade { get; set; }
 
         private DateTime _dataCadastro;
-        /// <summary>
-        /// The setter ignores the assigned value and stores the current local time, so any value
-        /// written here, including one loaded from the database, is replaced by the time of
-        /// assignment.
-        /// </summary>
         public DateTime DataCadastro
         {
             get { return this._dataCadastro; }
-            set { this._dataCadastro = DateTime.Now; }
+            set { this._dataCadastro = value; }
         }
     }
 }
