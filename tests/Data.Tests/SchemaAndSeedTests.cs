@@ -11,9 +11,16 @@ namespace Data.Tests
         [Fact]
         public void FirstUseOfAnEmptyDatabaseCreatesTheSchemaAndSeedsTheLookupDataOnce()
         {
+            string outraSenha;
+            using (var db = new CaltevoEntities())
+            {
+                outraSenha = TestDatabase.Admin(db).Senha;
+            }
             SqliteConfiguration.Use(TestDatabase.NewFile("data-tests-empty.db"));
             using (var db = new CaltevoEntities())
             {
+                // Each database gets its own admin password, none written in the seed.
+                Assert.NotEqual(outraSenha, TestDatabase.Admin(db).Senha);
                 var tables = db.Database.SqlQuery<string>("SELECT name FROM sqlite_master WHERE type = @p0", "table").ToList();
                 Assert.Equal(92, tables.Count(t => !t.StartsWith("sqlite_")));
                 Assert.Contains("EmpresaCaderno", tables);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data.Entity;
 using System.Data.Entity.Migrations;
 using System.Linq;
@@ -475,7 +476,9 @@ namespace Data.Migrations
                     Crm = "",
                     Nome = "Administrador",
                     Rg = "11.111.111-1",
-                    Senha = "CHANGE_ME",
+                    // The first password comes from the SenhaAdmin app setting; without it, from a random
+                    // value, so no password known from this file is ever stored.
+                    Senha = ConfigurationManager.AppSettings["SenhaAdmin"] ?? Guid.NewGuid().ToString("N"),
                     Sexo = "M",
                     IsAdmin = true,
                     Guid = Guid.Parse("E0516E65-92A7-476A-8D6F-94CEA52AA7B8")
@@ -819,13 +822,11 @@ namespace Data.Migrations
             sb.AppendLine("dbo.UsuarioCobranca ON dbo.Cobranca.UsuarioCobrancaId = dbo.UsuarioCobranca.Id INNER JOIN");
             sb.AppendLine("dbo.Pagamento ON dbo.Cobranca.Id = dbo.Pagamento.CobrancaId INNER JOIN");
             sb.AppendLine("dbo.Recebivel ON dbo.Pagamento.Id = dbo.Recebivel.PagamentoId");
-            // Rows are grouped before the HAVING filter, so the count is the number of distinct
-            // (login, amount, payment date, origin) groups, not the number of receivables.
-            // Example: two receivables with the same amount and date count as 1.
-            sb.AppendLine("GROUP BY dbo.UsuarioCobranca.LoginUsuario, dbo.Recebivel.ValorPago, dbo.Recebivel.DataPagamento, dbo.Cobranca.OrigemCobranca");
+            // The count is the number of annual fee receivables of the login, so the subquery
+            // returns one row however many fees were paid.
             // The parameter is compared against UsuarioCobranca.LoginUsuario, so callers pass the
             // login string rather than the user id.
-            sb.AppendLine("HAVING      (dbo.UsuarioCobranca.LoginUsuario = @usuarioCPF) AND (dbo.Cobranca.OrigemCobranca = N''Anuidade''))");
+            sb.AppendLine("WHERE       (dbo.UsuarioCobranca.LoginUsuario = @usuarioCPF) AND (dbo.Cobranca.OrigemCobranca = N''Anuidade''))");
             sb.AppendLine("RETURN @Recebido");
             sb.AppendLine("END");
             sb.AppendLine("'");
