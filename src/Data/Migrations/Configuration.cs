@@ -476,8 +476,8 @@ namespace Data.Migrations
                     Crm = "",
                     Nome = "Administrador",
                     Rg = "11.111.111-1",
-                    // The first password comes from the SenhaAdmin app setting; without it, from a random
-                    // value, so no password known from this file is ever stored.
+                    // The first password comes from the SenhaAdmin app setting, or else is random,
+                    // so no password known from this file is ever stored.
                     Senha = ConfigurationManager.AppSettings["SenhaAdmin"] ?? Guid.NewGuid().ToString("N"),
                     Sexo = "M",
                     IsAdmin = true,
