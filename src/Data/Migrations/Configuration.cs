@@ -9,11 +9,6 @@ using Data.Entities;
 
 namespace Data.Migrations
 {
-    using System;
-    using System.Data.Entity;
-    using System.Data.Entity.Migrations;
-    using System.Linq;
-
     /// <summary>
     /// Migration settings and seed data for CaltevoEntities.
     /// </summary>
@@ -903,8 +898,6 @@ namespace Data.Migrations
             context.Database.ExecuteSqlCommand(sb.ToString());
 
             ///*PROCEDURE GENERATE EXCEL CUPOM*/
-
-            sb = new StringBuilder();
 
             sb.Clear();
             sb.AppendLine("IF NOT EXISTS (SELECT * FROM sys.objects WHERE object_id = OBJECT_ID(N'[dbo].[relatorio_cupom]') AND type in (N'P', N'PC'))");
