@@ -26,11 +26,6 @@ namespace Data.Entities.ManualEletronico
 
         public decimal Quantidade { get; set; }
 
-        private DateTime _dataCadastro;
-        public DateTime DataCadastro
-        {
-            get { return this._dataCadastro; }
-            set { this._dataCadastro = value; }
-        }
+        public DateTime DataCadastro { get; set; }
     }
 }
