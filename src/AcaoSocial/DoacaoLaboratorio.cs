@@ -1,3 +1,4 @@
+using Data.Entities.Financeiro;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -18,11 +19,8 @@ namespace Data.Entities.AcaoSocial
         public string Telefone { get; set; }
 
         public int CobrancaId { get; set; }
-        /// <summary>
-        /// Fully qualified because this file does not import the Financeiro namespace.
-        /// </summary>
         [ForeignKey("CobrancaId")]
-        public virtual Data.Entities.Financeiro.Cobranca Cobranca { get; set; }
+        public virtual Cobranca Cobranca { get; set; }
 
         public DateTime DataCadastro { get; set; }
     }
