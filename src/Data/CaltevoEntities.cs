@@ -235,8 +235,8 @@ namespace Data
 
             // Financeiro
             modelBuilder.Entity<Boleto>().ToTable("Boleto");
-            // Boleto, Cartao and Pagamento are each mapped to their own table by name. If Boleto
-            // and Cartao derive from Pagamento, this gives table-per-type, with one table per
+            // Boleto, Cartao and Pagamento are each mapped to their own table by name. Boleto and
+            // Cartao derive from Pagamento, so this gives table-per-type, with one table per
             // class joined on the key.
             modelBuilder.Entity<Cartao>().ToTable("Cartao");
             modelBuilder.Entity<Pagamento>().ToTable("Pagamento");

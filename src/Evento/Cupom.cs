@@ -81,9 +81,6 @@ namespace Data.Entities.Evento
         /// </summary>
         public decimal ValorCobranca { get; set; }
 
-        /// <summary>
-        /// The enum values are not shown here.
-        /// </summary>
         public TipoControleCupom TipoControle { get; set; }
 
         /// <summary>

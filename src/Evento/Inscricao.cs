@@ -42,9 +42,6 @@ namespace Data.Entities.Evento
         /// Kept next to ValorDescontoCupom so both coupon discount kinds can be recorded.
         /// </summary>
         public decimal PorcentagemDescontoCupom { get; set; }
-        /// <summary>
-        /// The enum values are not shown here.
-        /// </summary>
         public OpcaoPagamento FormaPagamento { get; set; }
 
         /// <summary>
