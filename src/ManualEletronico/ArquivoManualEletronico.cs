@@ -17,7 +17,7 @@ namespace Data.Entities.ManualEletronico
         public int ExpositorId { get; set; }
 
         [ForeignKey("ExpositorId")]
-        public virtual Entities.Expositor Expositor { get; set; }
+        public virtual Expositor Expositor { get; set; }
 
         /// <summary>
         /// Not initialized, so it is null until loaded or assigned.

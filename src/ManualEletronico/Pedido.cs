@@ -26,7 +26,7 @@ namespace Data.Entities.ManualEletronico
 
         public int? BeneficiarioCartaoId { get; set; }
         [ForeignKey("BeneficiarioCartaoId")]
-        public virtual Data.Entities.Global.BeneficiarioCartao BeneficiarioCartao { get; set; }
+        public virtual BeneficiarioCartao BeneficiarioCartao { get; set; }
 
         public int? BeneficiarioBoletoId { get; set; }
         [ForeignKey("BeneficiarioBoletoId")]
